@@ -13,18 +13,16 @@ namespace BF2ModLauncher.Tests
         private readonly string gamefolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
         private modification form;
 
-        private modification open(string[] settings, params string[] mods)
+        private void open(string[] settings, params string[] mods)
         {
             foreach (string mod in mods)
             {
                 System.IO.Directory.CreateDirectory(System.IO.Path.Combine(gamefolder, "mods", mod));
             }
-            System.IO.Directory.CreateDirectory(gamefolder);
             start.externesettingsfile = System.IO.Path.Combine(gamefolder, "externesettings.txt");
             System.IO.File.WriteAllLines(start.externesettingsfile, settings);
             form = new modification();
             form.Show();
-            return form;
         }
 
         private T field<T>(string name)
