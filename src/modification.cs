@@ -130,9 +130,10 @@ namespace BF2ModLauncher
         private void comboBox_mod_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The file is read again here rather than kept from loading, so every other line is
-            // written back unchanged and only line 1 is replaced. The file must already have at
-            // least two lines or the assignment below throws.
+            // written back unchanged and only line 1 is replaced. A file that holds only the game
+            // folder line is grown to two lines so the choice can be saved.
             string[] externesettings = System.IO.File.ReadAllLines(start.externesettingsfile);
+            if (externesettings.Length < 2) { Array.Resize(ref externesettings, 2); }
 
             // Each block compares the selected index with the index of a display name, so the
             // names here must match those added in checkpossiblemods character for character. A

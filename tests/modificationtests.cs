@@ -84,7 +84,7 @@ namespace BF2ModLauncher.Tests
         }
 
         [Fact]
-        public void settings_with_only_the_game_folder_still_open_with_nothing_selected()
+        public void settings_with_only_the_game_folder_still_open_with_nothing_selected_and_save_the_choice()
         {
             open(new[] { gamefolder }, "bf2");
 
@@ -92,6 +92,10 @@ namespace BF2ModLauncher.Tests
             Assert.Equal(new[] { "Battlefield 2" }, combo.Items.Cast<string>());
             Assert.Equal(-1, combo.SelectedIndex);
             Assert.True(field<LinkLabel>("linkLabel1").Visible);
+
+            combo.SelectedItem = "Battlefield 2";
+
+            Assert.Equal(new[] { gamefolder, @"\mods\bf2\" }, System.IO.File.ReadAllLines(start.externesettingsfile));
         }
     }
 }
