@@ -34,7 +34,7 @@ namespace BF2ModLauncher
                 // Each mod counts as installed when its folder exists under the game folder's mods
                 // directory; the folder names here must match the ones saved in
                 // comboBox_mod_SelectedIndexChanged.
-                bool aixpath = System.IO.Directory.Exists(externesettings[0] + @"\mods\aix2\");
+                bool aix2 = System.IO.Directory.Exists(externesettings[0] + @"\mods\aix2\");
                 bool app = System.IO.Directory.Exists(externesettings[0] + @"\mods\ap\");
                 bool bf2 = System.IO.Directory.Exists(externesettings[0] + @"\mods\bf2\");
                 bool br2 = System.IO.Directory.Exists(externesettings[0] + @"\mods\battleracer2\");
@@ -56,7 +56,7 @@ namespace BF2ModLauncher
 
                 // Items are added in display order, not probe order, and each one found raises
                 // count for the notice below.
-                if (aixpath == true) { comboBox_mod.Items.Add("Allied Intend Xtended 2"); count++; }
+                if (aix2 == true) { comboBox_mod.Items.Add("Allied Intend Xtended 2"); count++; }
                 if (app == true) { comboBox_mod.Items.Add("Alpha Project"); count++; }
                 if (bf2 == true) { comboBox_mod.Items.Add("Battlefield 2"); count++; }
                 if (br2 == true) { comboBox_mod.Items.Add("Battleracer 2"); count++; }
